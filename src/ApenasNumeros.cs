@@ -1,0 +1,103 @@
+using System;
+using System.Windows.Forms;
+namespace zalviMex
+{
+    public class ApenasNumeros
+    {
+        /// <summary>
+        /// Evento que limita caracteres para entrada somente numérica
+        /// </summary>
+        /// <param name="sender">KeyPress event sender</param>
+        /// <param name="e">KeyPress event arguments</param>
+        public static void SoNumeros(Object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+        public static string SoNumeros(string strNumero)
+        {
+            string retorno = "";
+            for (int i = 0; i < strNumero.Length; i++)
+            {
+
+                if (Char.IsDigit(strNumero[i]))
+                {
+
+                    retorno = retorno + strNumero[i];
+                }
+            }
+            return retorno;
+        }
+
+        /// <summary>
+        /// Evento que limita caracteres para entrada decimal, usado como KeyPress
+        /// </summary>
+        /// <param name="sender">KeyPress event sender</param>
+        /// <param name="e">KeyPress event arguments</param>
+        public static void NumerosDecimais(Object sender, KeyPressEventArgs e)
+        {
+            bool isNum = false;
+            bool isVirgula= false;
+            if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                isNum = true;
+            }
+            if (e.KeyChar.ToString() != ",")
+            {
+                isVirgula = true;
+            }
+
+            if (isNum == true && isVirgula == true)
+            {
+                e.Handled = true;
+            }
+            else if (isNum == false && isVirgula == true) // Reverte o bloqueio se for numero 
+            {
+                e.Handled = false;
+            }
+            else if (isNum == true && isVirgula == false) // Reverte o bloqueio se for virgula 
+            {
+                e.Handled = false;
+            }
+
+        }
+        /// <summary>
+        /// Evento que limita caracteres para entrada decimal, permitindo virgula e ponto, usado como KeyPress
+        /// </summary>
+        /// <param name="sender">KeyPress event sender</param>
+        /// <param name="e">KeyPress event arguments</param>
+        public static void SoNumerosDecimais(Object sender, KeyPressEventArgs e)
+        {
+            bool isNum = false;
+            bool isVirgula = false;
+            if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                isNum = true;
+            }
+            if (e.KeyChar.ToString() != "," && e.KeyChar.ToString() != ".")
+            {
+                isVirgula = true;
+            }
+
+            if (isNum == true && isVirgula == true)
+            {
+                e.Handled = true;
+            }
+            else if (isNum == false && isVirgula == true) // Reverte o bloqueio se for numero 
+            {
+                e.Handled = false;
+            }
+            else if (isNum == true && isVirgula == false) // Reverte o bloqueio se for virgula ou ponto 
+            {
+                e.Handled = false;
+            }
+
+        }
+       
+
+
+    }
+
+}
