@@ -18,6 +18,8 @@ namespace zalviMex
 
             label1.Text = Text;
 
+            textBox1.Text = TextDefalt;
+
             // Setting the minimum and maximum to the designer size locks the dialog at that size.
             MinimumSize = Size;
             MaximumSize = Size;
@@ -33,6 +35,8 @@ namespace zalviMex
             this.Text = Titulo;
 
             label1.Text = Text;
+
+            textBox1.Text = TextDefalt;
 
             // Only the width changes. The height keeps its designer value before the size is
             // locked.
