@@ -41,22 +41,25 @@ namespace zalviMex
             int segundos = 0;
             // auxiliar
             string aux = "";
-            for (int i = 0; i < hora.Length; i++)
+            // parte lida: 0 horas, 1 minutos, 2 segundos
+            int parte = 0;
+            for (int i = 0; i <= hora.Length; i++)
             {
-                if (hora[i] == ':')
+                if (i == hora.Length || hora[i] == ':')
                 {
-                    if (horas == 0)
+                    if (parte == 0)
                     {
                         horas = Convert.ToInt32(aux);
                     }
-                    else if (minutos == 0)
+                    else if (parte == 1)
                     {
                         minutos = Convert.ToInt32(aux);
                     }
-                    else if (segundos == 0)
+                    else if (parte == 2)
                     {
                         segundos = Convert.ToInt32(aux);
                     }
+                    parte++;
                     aux = "";
                 }
                 else
