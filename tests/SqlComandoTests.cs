@@ -1,0 +1,69 @@
+using System.Data;
+using System.Linq;
+using System.Data.SqlClient;
+using Xunit;
+using zalviMex;
+
+[Collection("sql")]
+public class SqlComandoTests
+{
+    readonly ServidorSql servidor;
+    public SqlComandoTests(ServidorSql servidor) { this.servidor = servidor; }
+
+    [Fact]
+    public void CriaPreencheELeTabela()
+    {
+        string conexao = servidor.NovoBanco();
+        Assert.True(SqlComando.Sql_ToExecute("create table clientes (id int, nome nvarchar(50), saldo decimal(10,2))", conexao));
+        Assert.True(SqlComando.Sql_ToExecute("insert into clientes values (1, N'Ana', 10.5); insert into clientes values (2, N'João', null); insert into clientes values (3, N'Zé', 0)", conexao));
+
+        DataTable todos = SqlComando.Sql_ToDataTable("select id, nome, saldo from clientes order by id", conexao);
+        Assert.Equal(3, todos.Rows.Count);
+        Assert.Equal(1, todos.Rows[0]["id"]);
+        Assert.Equal("João", todos.Rows[1]["nome"]);
+        Assert.Equal(10.5, todos.Rows[0]["saldo"]);
+        Assert.Equal(System.DBNull.Value, todos.Rows[1]["saldo"]);
+
+        DataTable um = SqlComando.Sql_ToDataTable("select nome from clientes where id = @id and nome like @nome", conexao,
+            new SqlParameter("@id", 3), new SqlParameter("@nome", "Z%"));
+        Assert.Equal("Zé", Assert.Single(um.Rows.Cast<DataRow>())["nome"]);
+
+        Assert.Equal(3, SqlComando.ExecuteEscalar(conexao, "select count(*) from clientes"));
+        Assert.Equal("Ana", SqlComando.ExecuteEscalar(conexao, "select nome from clientes where id = @id", new SqlParameter("@id", 1)));
+        Assert.Null(SqlComando.ExecuteEscalar(conexao, "select nome from clientes where id = 9"));
+
+        using (SqlDataReader leitor = SqlComando.Sql_ToSqlDataReader("select top 2 id from clientes order by id desc", conexao))
+        {
+            Assert.True(leitor.Read());
+            Assert.Equal(3, leitor.GetInt32(0));
+            Assert.True(leitor.Read());
+            Assert.False(leitor.Read());
+        }
+    }
+
+    [Fact]
+    public void TestaConexao()
+    {
+        string conexao = servidor.NovoBanco();
+        Assert.True(SqlComando.TestaConexao_MSQL(conexao));
+
+        SqlComando._error = "";
+        Assert.False(SqlComando.TestaConexao_MSQL(servidor.NovoBanco("errada"), 30, false));
+        Assert.Contains("Login failed for user 'sa'", SqlComando._error);
+        Assert.IsType<SqlException>(SqlComando.exception);
+    }
+
+    [Fact]
+    public void ErrosDoSqlNaoLancam()
+    {
+        string conexao = servidor.NovoBanco();
+        Assert.False(SqlComando.Sql_ToExecute("insert into nao_existe values (1)", conexao, 30, false));
+
+        Assert.Null(SqlComando.Sql_ToSqlDataReader("select * from nao_existe", conexao, 30, false));
+        Assert.Contains("no such table: nao_existe", SqlComando._error);
+
+        var mensagem = Janelas.FechaMessageBox();
+        Assert.Equal(0, SqlComando.Sql_ToDataTable("select * from nao_existe", conexao).Rows.Count);
+        Assert.Contains("Erro ao executar o comando sql: ", mensagem());
+    }
+}
