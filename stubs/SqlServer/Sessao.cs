@@ -53,6 +53,11 @@ namespace SqlServer
                 }
             }
             catch (IOException) { }
+            catch (Exception ex)
+            {
+                // so esta conexao acaba; o stand-in segue ouvindo
+                Console.Error.WriteLine(ex);
+            }
             finally
             {
                 banco?.Dispose();
@@ -162,7 +167,7 @@ namespace SqlServer
                 }
             }
 
-            banco = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = arquivo ?? ":memory:", Mode = arquivo == null ? SqliteOpenMode.Memory : SqliteOpenMode.ReadWrite }.ToString());
+            banco = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = arquivo ?? ":memory:", Mode = arquivo == null ? SqliteOpenMode.Memory : SqliteOpenMode.ReadWrite, Pooling = false }.ToString());
             banco.Open();
             using (var comando = banco.CreateCommand())
             {
