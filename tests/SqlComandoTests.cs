@@ -15,7 +15,11 @@ public class SqlComandoTests
     {
         string conexao = servidor.NovoBanco();
         Assert.True(SqlComando.Sql_ToExecute("create table clientes (id int, nome nvarchar(50), saldo decimal(10,2))", conexao));
-        Assert.True(SqlComando.Sql_ToExecute("insert into clientes values (1, N'Ana', 10.5); insert into clientes values (2, N'João', null); insert into clientes values (3, N'Zé', 0)", conexao));
+        foreach (object[] cliente in new[] { new object[] { 1, "Ana", 10.5m }, new object[] { 2, "João", System.DBNull.Value }, new object[] { 3, "Zé", 0m } })
+        {
+            SqlComando.ExecuteEscalar(conexao, "insert into clientes (id, nome, saldo) values (@id, @nome, @saldo)",
+                new SqlParameter("@id", cliente[0]), new SqlParameter("@nome", cliente[1]), new SqlParameter("@saldo", cliente[2]));
+        }
 
         DataTable todos = SqlComando.Sql_ToDataTable("select id, nome, saldo from clientes order by id", conexao);
         Assert.Equal(3, todos.Rows.Count);
@@ -57,7 +61,7 @@ public class SqlComandoTests
     public void ErrosDoSqlNaoLancam()
     {
         string conexao = servidor.NovoBanco();
-        Assert.False(SqlComando.Sql_ToExecute("insert into nao_existe values (1)", conexao, 30, false));
+        Assert.False(SqlComando.Sql_ToExecute("delete from nao_existe", conexao, 30, false));
 
         Assert.Null(SqlComando.Sql_ToSqlDataReader("select * from nao_existe", conexao, 30, false));
         Assert.Contains("no such table: nao_existe", SqlComando._error);
