@@ -75,9 +75,4 @@ public static class Janelas
         try { acao(); }
         finally { Application.DoEvents(); }
     }
-
-    public static void Preenche(Form form, string nome, string texto)
-    {
-        form.Controls[nome].Text = texto;
-    }
 }

@@ -58,10 +58,10 @@ public class ConexaoTests
                 ((ComboBox)f.Controls["cmbSolucao"]).SelectedIndex = 1;
                 servidorLido = f.Controls["txtServidor"].Text;
                 senhaLida = f.Controls["txtSenha"].Text;
-                Janelas.Preenche(f, "txtServidor", "SRV");
-                Janelas.Preenche(f, "txtUsuario", "sa");
-                Janelas.Preenche(f, "txtSenha", "s3nh@");
-                Janelas.Preenche(f, "txtBanco", "Base");
+                f.Controls["txtServidor"].Text = "SRV";
+                f.Controls["txtUsuario"].Text = "sa";
+                f.Controls["txtSenha"].Text = "s3nh@";
+                f.Controls["txtBanco"].Text = "Base";
                 f.btnConfirmar.PerformClick();
             });
 
@@ -85,11 +85,11 @@ public class ConexaoTests
             string foco = null;
             Janelas.QuandoAbrir<Form_Conexao>(f =>
             {
-                Janelas.Preenche(f, "txtBanco", "Base");
+                f.Controls["txtBanco"].Text = "Base";
                 f.btnConfirmar.PerformClick();
                 abertoSemServidor = f.Visible;
-                Janelas.Preenche(f, "txtServidor", "SRV");
-                Janelas.Preenche(f, "txtBanco", "");
+                f.Controls["txtServidor"].Text = "SRV";
+                f.Controls["txtBanco"].Text = "";
                 f.btnConfirmar.PerformClick();
                 abertoSemBanco = f.Visible;
                 foco = f.ActiveControl?.Name;
@@ -116,8 +116,8 @@ public class ConexaoTests
             {
                 Janelas.QuandoAbrir<Form_Conexao>(f =>
                 {
-                    Janelas.Preenche(f, "txtServidor", "SRV");
-                    Janelas.Preenche(f, "txtBanco", "Base");
+                    f.Controls["txtServidor"].Text = "SRV";
+                    f.Controls["txtBanco"].Text = "Base";
                     f.CancelButton.PerformClick();
                 });
 

@@ -40,7 +40,10 @@ namespace SqlServer
                     {
                         case PreLogin: ResponderPreLogin(resposta); break;
                         case Login: continua = Entrar(dados, resposta); break;
-                        case Lote: Executar(Encoding.Unicode.GetString(dados, PularCabecalhos(dados), dados.Length - PularCabecalhos(dados)), new List<SqliteParameter>(), resposta, false); break;
+                        case Lote:
+                            int inicio = PularCabecalhos(dados);
+                            Executar(Encoding.Unicode.GetString(dados, inicio, dados.Length - inicio), new List<SqliteParameter>(), resposta, false);
+                            break;
                         case Rpc: ExecutarRpc(dados, resposta); break;
                         case Atencao: resposta.Fim(Resposta.Done, Resposta.DoneAtencao, 0, 0); break;
                         default:
