@@ -16,8 +16,12 @@ namespace zalviMex
             Boolean result = false;
             try
             {
-                FileStream fs = File.OpenWrite(filePath);
+                // abre sem criar: um arquivo que ainda não existe não está aberto
+                FileStream fs = File.Open(filePath, FileMode.Open, FileAccess.Write);
                 fs.Close();
+            }
+            catch (FileNotFoundException)
+            {
             }
             catch (IOException)
             {

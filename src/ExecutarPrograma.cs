@@ -24,7 +24,7 @@ namespace zalviMex
                 // Seta os parametros de inicialização
                 proc.Arguments = Argumentos;
                 // Imicaia o processo
-                Process.Start(proc);
+                Process.Start(proc)?.Dispose();
             }
             else
             {
@@ -48,10 +48,19 @@ namespace zalviMex
 
             string output = p.StandardOutput.ReadToEnd();
 
-            if (!p.HasExited)
+            // O programa pode fechar a saída pouco antes de terminar: só é encerrado o que continua rodando
+            if (!p.WaitForExit(5000))
             {
-                p.Kill();
+                try
+                {
+                    p.Kill();
+                }
+                catch (System.InvalidOperationException)
+                {
+                    // terminou entre a espera e o Kill
+                }
             }
+            p.Close();
         }
     }
 }

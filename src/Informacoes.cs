@@ -130,9 +130,14 @@ namespace zalviMex
                 if (processoJaExecutando == null)
                 {
                     //caso contrario é a unica instancia em execucao
-                    processoJaExecutando = new Mutex(false, sOneMutex);
-                    oOneMutex = processoJaExecutando;
-                    fRetorno = false;
+                    // outra instância pode ter criado o mutex depois do OpenExisting
+                    bool criado;
+                    processoJaExecutando = new Mutex(false, sOneMutex, out criado);
+                    if (criado)
+                        oOneMutex = processoJaExecutando;
+                    else
+                        processoJaExecutando.Close();
+                    fRetorno = !criado;
                 }
                 else
                 {

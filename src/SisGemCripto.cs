@@ -67,6 +67,8 @@ namespace zalviMex
                     ret = Strings.Asc(textoClaro[x]) + 2 + x;
                     textoCre += Strings.Chr(ret);
                 }
+                // os caracteres depois do trigésimo seguem sem o primeiro deslocamento
+                textoCre += textoClaro.Substring(qtdCaracteres);
                 // efetua a segunda criptografia com base na criptografica gerada anteriormente e informada como parametro
                 // ?soma o codigo asci dos caracteres da segunda tabela e da senha criptografica
                 for (int x = 0; x < textoClaro.Length; x++)
@@ -149,6 +151,7 @@ namespace zalviMex
                         ret = Strings.Asc(textoCifrado[x]) - 2 - x;
                         textoCre += Strings.Chr(ret);
                     }
+                    textoCre += textoCifrado.Substring(qtdCaracteres);
 
 
                     for (int x = 0; x < textoCifrado.Length; x++)
@@ -160,7 +163,8 @@ namespace zalviMex
                 catch (Exception ex)
                 {
                     MessageBox.Show("Erro ao executar descriptografia!\n\r" + ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    textoClaro = textoCifradoOriginal;
+                    // o texto cifrado não é devolvido como se fosse o texto claro
+                    textoClaro = "";
                 }
             }
 

@@ -26,11 +26,12 @@ namespace zalviMex
 			// for example 8218 gives 130. Adding a character means adding a branch here and a
 			// matching one in Chr if the round trip should hold.
 			if (Asc == '!') { returnValue = 33; } 
-			else if (Asc == '\'') { returnValue = 34; } 
+			else if (Asc == '"') { returnValue = 34; } 
 			else if (Asc == '#') { returnValue = 35; } 
 			else if (Asc == '$') { returnValue = 36; } 
 			else if (Asc == '%') { returnValue = 37; } 
 			else if (Asc == '&') { returnValue = 38; } 
+			else if (Asc == '\'') { returnValue = 39; } 
 			else if (Asc == '(') { returnValue = 40; } 
 			else if (Asc == ')') { returnValue = 41; } 
 			else if (Asc == '*') { returnValue = 42; } 
@@ -261,11 +262,12 @@ namespace zalviMex
 			// Mirrors the chain in Asc. For listed characters from 160 up, Chr(Asc(c)) gives back
 			// c, for example 'é' gives 233 and 233 gives 'é'.
 			if (Chr == 33) { returnValue = '!'; } 
-			else if (Chr == 34) { returnValue = '\''; } 
+			else if (Chr == 34) { returnValue = '"'; } 
 			else if (Chr == 35) { returnValue = '#'; } 
 			else if (Chr == 36) { returnValue = '$'; } 
 			else if (Chr == 37) { returnValue = '%'; } 
 			else if (Chr == 38) { returnValue = '&'; } 
+			else if (Chr == 39) { returnValue = '\''; } 
 			else if (Chr == 40) { returnValue = '('; } 
 			else if (Chr == 41) { returnValue = ')'; } 
 			else if (Chr == 42) { returnValue = '*'; } 

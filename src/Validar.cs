@@ -27,7 +27,7 @@ namespace zalviMex
                     var __email = _email2.Trim();
                     if (__email.Length == 0)
                     {
-                        break;
+                        continue;
                     }
                     System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(expr);
                     if (reg.IsMatch(__email))

@@ -22,15 +22,18 @@ public class CriptografiaTests
         Assert.Equal(semEmbaralhar, Criptografia.EncriptBRANEVAN("abc", "K", true, false));
         Assert.Equal("abc", Criptografia.DecriptBRANEVAN(semEmbaralhar, "K", true, false));
 
+        string longo = "Uma senha com bem mais de trinta caracteres";
+        Assert.Equal(longo, Criptografia.DecriptBRANEVAN(Criptografia.EncriptBRANEVAN(longo, "CHAVE"), "CHAVE"));
+
         Assert.Equal("", Criptografia.EncriptBRANEVAN(""));
         Assert.Equal("", Criptografia.DecriptBRANEVAN(""));
     }
 
     [Fact]
-    public void DecriptDeTextoCurtoAvisaEDevolveOOriginal()
+    public void DecriptDeTextoCurtoAvisaEDevolveVazio()
     {
         var mensagem = Janelas.FechaMessageBox();
-        Assert.Equal("ab", Criptografia.DecriptBRANEVAN("ab"));
+        Assert.Equal("", Criptografia.DecriptBRANEVAN("ab"));
         Assert.Contains("Erro ao executar descriptografia!", mensagem());
     }
 

@@ -9,10 +9,14 @@ public class TabelasTests
         Assert.Equal(65, TabelaAcsii.Asc('A'));
         Assert.Equal(233, TabelaAcsii.Asc('é'));
         Assert.Equal(128, TabelaAcsii.Asc('€'));
+        Assert.Equal(34, TabelaAcsii.Asc('"'));
+        Assert.Equal(39, TabelaAcsii.Asc('\''));
         Assert.Equal(0, TabelaAcsii.Asc(' '));
         Assert.Equal(0, TabelaAcsii.Asc('Ω'));
         Assert.Equal('€', TabelaAcsii.Chr(128));
         Assert.Equal('é', TabelaAcsii.Chr(233));
+        Assert.Equal('"', TabelaAcsii.Chr(34));
+        Assert.Equal('\'', TabelaAcsii.Chr(39));
         Assert.Equal(' ', TabelaAcsii.Chr(8364));
         Assert.Equal(' ', TabelaAcsii.Chr(-1));
     }

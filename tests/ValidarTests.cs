@@ -9,6 +9,7 @@ public class ValidarTests
         Assert.True(Validar.Email("a@b.com;c@d.com.br"));
         Assert.True(Validar.Email("nome.sobrenome@[10.0.0.1]"));
         Assert.False(Validar.Email("a@b.com;errado"));
+        Assert.False(Validar.Email("a@b.com;;errado"));
         Assert.False(Validar.Email(" "));
         Assert.False(Validar.Email(null));
     }
