@@ -24,6 +24,7 @@ namespace zalviMex
             {
                 Application.Exit();
             }
+            formConexao.Dispose();
         }
 
         /// <summary>
@@ -174,15 +175,14 @@ namespace zalviMex
             for (int i = 0; i < NomeSolucao.Length; i++)
             {
                 // Only ASCII digits, A-Z and a-z pass. "Loja01" is accepted, while "Loja_01" and
-                // "São" are rejected. A character above 255 makes Convert.ToByte throw
-                // OverflowException.
-                if ((Convert.ToByte(NomeSolucao[i]) >= 48 && Convert.ToByte(NomeSolucao[i]) <= 57) || (Convert.ToByte(NomeSolucao[i]) >= 65 && Convert.ToByte(NomeSolucao[i]) <= 90) || (Convert.ToByte(NomeSolucao[i]) >= 97 && Convert.ToByte(NomeSolucao[i]) <= 122))
+                // "São" are rejected.
+                if ((NomeSolucao[i] >= 48 && NomeSolucao[i] <= 57) || (NomeSolucao[i] >= 65 && NomeSolucao[i] <= 90) || (NomeSolucao[i] >= 97 && NomeSolucao[i] <= 122))
                 { }
                 else
                 {
                     MessageBox.Show ("O nome da solução repassado para verificação contem carateres não permitidos!\r\n\r\nOs caracteres permitidos são os alfanuméricos não acentuados.");
-                    // Application.Exit does not end this method, so the file lookup below still
-                    // runs and returns a result.
+                    // Application.Exit does not end this method, so the lookup is skipped here.
+                    _validar = false;
                     Application.Exit();
                     break;
                 }

@@ -28,7 +28,7 @@ namespace zalviMex
             using (SqlConnection Con = new SqlConnection(strConnection))
             {
                 Con.Open();
-                SqlCommand cmd = new SqlCommand("select top 1 conteudo from configuracao_Global where tipo=@tipo and empresa in(0,@empresa)", Con);
+                SqlCommand cmd = new SqlCommand("select top 1 conteudo from configuracao_Global where tipo=@tipo and empresa in(0,@empresa) order by empresa desc", Con);
                 cmd.Parameters.AddWithValue("@tipo", numeroOpcao);
                 cmd.Parameters.AddWithValue("@empresa", codEmpresa);
                 SqlDataReader dr = cmd.ExecuteReader();

@@ -80,9 +80,8 @@ namespace zalviMex
             SqlCommand Comando;
             SqlDataReader Leitor = null;
 
-            // The connection must stay open for the returned reader. Closing the reader alone
-            // leaves the connection open, because it is not opened with
-            // CommandBehavior.CloseConnection.
+            // The connection must stay open for the returned reader. Closing the reader also
+            // closes the connection, because it is opened with CommandBehavior.CloseConnection.
             ConexaoSql = new SqlConnection(connexaoSQL);
 
             try
@@ -91,7 +90,7 @@ namespace zalviMex
                 Comando = new SqlCommand(consultaSQL, ConexaoSql);
                 // CommandTimeout is in seconds and must not be negative; 0 means no limit.
                 Comando.CommandTimeout = timeOutLimit;
-                Leitor = Comando.ExecuteReader();
+                Leitor = Comando.ExecuteReader(CommandBehavior.CloseConnection);
                 Comando.Clone();
                 return Leitor;
             }
@@ -99,6 +98,7 @@ namespace zalviMex
             {
                 if (displayException) MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _error = ex.Message.ToString();
+                ConexaoSql.Close();
                 // Returns null on failure, with the message in _error.
                 return Leitor;
             }

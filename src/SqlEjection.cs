@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 
 namespace zalviMex
@@ -24,11 +25,26 @@ namespace zalviMex
             list.Add("truncate");
             list.Add("(");
             list.Add(")");
+            list.Add("--");
+            list.Add("/*");
             
-            for(int i = 0; i < list.Count;i++)
+            // repete até nada mais sair, pois a retirada de um sinal pode juntar as partes de um comando
+            string anterior;
+            do
             {
-                texto = texto.ToUpper().Replace(list[i].ToUpper(), "");
+                anterior = texto;
+                for(int i = 0; i < list.Count;i++)
+                {
+                    // as palavras saem só inteiras, sem mudar as maiúsculas do texto
+                    string padrao = Regex.Escape(list[i]);
+                    if (Char.IsLetter(list[i][0]))
+                    {
+                        padrao = @"\b" + padrao + @"\b";
+                    }
+                    texto = Regex.Replace(texto, padrao, "", RegexOptions.IgnoreCase);
+                }
             }
+            while (texto != anterior);
 
             return texto;
         }

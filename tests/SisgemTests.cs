@@ -28,10 +28,16 @@ public class SisgemTests
         Insere(conexao, "configuracao_Global", 17, 3, "da empresa 3");
         Insere(conexao, "configuracao", 15, 3, CriptografiaSisgem.Criptografa("COM3"));
         Insere(conexao, "configuracao", 18, 0, CriptografiaSisgem.Criptografa("geral"));
+        Insere(conexao, "configuracao_Global", 19, 0, "geral");
+        Insere(conexao, "configuracao_Global", 19, 3, "propria");
+        Insere(conexao, "configuracao", 19, 0, CriptografiaSisgem.Criptografa("geral"));
+        Insere(conexao, "configuracao", 19, 3, CriptografiaSisgem.Criptografa("propria"));
 
         Assert.Equal(@"\\servidor\tributos", SisgemBusca_CE.Start(16, conexao, 3));
         Assert.Equal("da empresa 3", SisgemBusca_CE.Start(17, conexao, 3));
         Assert.Equal("", SisgemBusca_CE.Start(17, conexao, 4));
+        Assert.Equal("propria", SisgemBusca_CE.Start(19, conexao, 3));
+        Assert.Equal("propria", SisgemBusca_CG.Start(19, conexao, 3));
         Assert.Equal("COM3", SisgemBusca_CG.Start(15, conexao, 3));
         Assert.Equal("geral", SisgemBusca_CG.Start(18, conexao, 5));
         Assert.Equal("", SisgemBusca_CG.Start(15, conexao, 4));

@@ -60,11 +60,20 @@ public class SqlComandoTests
     [Fact]
     public void ErrosDoSqlNaoLancam()
     {
-        string conexao = servidor.NovoBanco();
+        // uma conexão só no pool: cada chamada só a abre se a anterior a devolveu
+        string conexao = servidor.NovoBanco() + ";Max Pool Size=1;Connect Timeout=5";
         Assert.False(SqlComando.Sql_ToExecute("delete from nao_existe", conexao, 30, false));
 
         Assert.Null(SqlComando.Sql_ToSqlDataReader("select * from nao_existe", conexao, 30, false));
         Assert.Contains("no such table: nao_existe", SqlComando._error);
+        for (int i = 0; i < 2; i++)
+        {
+            using (SqlDataReader leitor = SqlComando.Sql_ToSqlDataReader("select 1", conexao, 30, false))
+            {
+                Assert.NotNull(leitor);
+                Assert.True(leitor.Read());
+            }
+        }
 
         var mensagem = Janelas.FechaMessageBox();
         Assert.Equal(0, SqlComando.Sql_ToDataTable("select * from nao_existe", conexao).Rows.Count);

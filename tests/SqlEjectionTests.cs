@@ -6,8 +6,9 @@ public class SqlEjectionTests
     [Fact]
     public void EvitaEjectionTiraComandosESinais()
     {
-        Assert.Equal("JOAO OR 1=1 -- ", SqlEjection.EvitaEjection("joao' or 1=1 -- "));
-        Assert.Equal("X   CLIENTES", SqlEjection.EvitaEjection("x; Drop TABLE clientes"));
-        Assert.Equal("NOME", SqlEjection.EvitaEjection("char(nome)"));
+        Assert.Equal("joao or 1=1  ", SqlEjection.EvitaEjection("joao' or 1=1 -- "));
+        Assert.Equal("x   clientes", SqlEjection.EvitaEjection("x; Drop TABLE clientes"));
+        Assert.Equal("nome", SqlEjection.EvitaEjection("char(nome)"));
+        Assert.Equal("Richard atualizou a mesa portable", SqlEjection.EvitaEjection("Richard atualizou a mesa portable"));
     }
 }
