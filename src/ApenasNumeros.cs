@@ -38,26 +38,26 @@ namespace zalviMex
         /// <param name="e">KeyPress event arguments</param>
         public static void NumerosDecimais(Object sender, KeyPressEventArgs e)
         {
-            bool isNum = false;
-            bool isVirgula= false;
+            bool naoNumero = false;
+            bool naoVirgula = false;
             if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
             {
-                isNum = true;
+                naoNumero = true;
             }
             if (e.KeyChar.ToString() != ",")
             {
-                isVirgula = true;
+                naoVirgula = true;
             }
 
-            if (isNum == true && isVirgula == true)
+            if (naoNumero == true && naoVirgula == true)
             {
                 e.Handled = true;
             }
-            else if (isNum == false && isVirgula == true) // Reverte o bloqueio se for numero 
+            else if (naoNumero == false && naoVirgula == true) // Reverte o bloqueio se for numero 
             {
                 e.Handled = false;
             }
-            else if (isNum == true && isVirgula == false) // Reverte o bloqueio se for virgula 
+            else if (naoNumero == true && naoVirgula == false) // Reverte o bloqueio se for virgula 
             {
                 e.Handled = false;
             }
@@ -70,26 +70,26 @@ namespace zalviMex
         /// <param name="e">KeyPress event arguments</param>
         public static void SoNumerosDecimais(Object sender, KeyPressEventArgs e)
         {
-            bool isNum = false;
-            bool isVirgula = false;
+            bool naoNumero = false;
+            bool naoVirgula = false;
             if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
             {
-                isNum = true;
+                naoNumero = true;
             }
             if (e.KeyChar.ToString() != "," && e.KeyChar.ToString() != ".")
             {
-                isVirgula = true;
+                naoVirgula = true;
             }
 
-            if (isNum == true && isVirgula == true)
+            if (naoNumero == true && naoVirgula == true)
             {
                 e.Handled = true;
             }
-            else if (isNum == false && isVirgula == true) // Reverte o bloqueio se for numero 
+            else if (naoNumero == false && naoVirgula == true) // Reverte o bloqueio se for numero 
             {
                 e.Handled = false;
             }
-            else if (isNum == true && isVirgula == false) // Reverte o bloqueio se for virgula ou ponto 
+            else if (naoNumero == true && naoVirgula == false) // Reverte o bloqueio se for virgula ou ponto 
             {
                 e.Handled = false;
             }
