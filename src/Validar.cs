@@ -22,15 +22,15 @@ namespace zalviMex
             String expr = @"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
             if (!XmlUtil.IsNullOrWhiteSpace(_email))
             {
-                foreach (string _email2 in _email.Split(';'))
+                foreach (string item in _email.Split(';'))
                 {
-                    var __email = _email2.Trim();
-                    if (__email.Length == 0)
+                    var email = item.Trim();
+                    if (email.Length == 0)
                     {
                         continue;
                     }
                     System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(expr);
-                    if (reg.IsMatch(__email))
+                    if (reg.IsMatch(email))
                     {
                         ret = true;
                     }
@@ -64,28 +64,28 @@ namespace zalviMex
                 string comparador = "543298765432";
 
                 string novo = String.Empty;
-                int varX;
-                int varY = 0;
+                int soma;
+                int digitoCalculado = 0;
 
                 // Pass 1 weights the 12 base digits by 5,4,3,2,9..2. Pass 2 weights them by
                 // 6,5,4,3,2,9..3 and adds 2 times the first check digit, standing in for the 13th
-                // position. The order matters because pass 2 needs varY from pass 1.
+                // position. The order matters because pass 2 needs digitoCalculado from pass 1.
                 for (int etapa = 1; etapa < 3; etapa++)
                 {
-                    varX = 0;
+                    soma = 0;
                     for (int i = 0; i < 12; i++)
-                        varX = varX + ((int.Parse(wCNPJ.Substring(i, 1))) * (int.Parse(comparador.Substring(i, 1))));
+                        soma = soma + ((int.Parse(wCNPJ.Substring(i, 1))) * (int.Parse(comparador.Substring(i, 1))));
 
                     if (etapa == 2)
-                        varX = varX + (2 * varY);
+                        soma = soma + (2 * digitoCalculado);
 
                     // (sum*10)%11 equals 11 minus the remainder, with 10 folded to 0. For example,
                     // a sum of 100 gives 1000%11 = 1.
-                    varY = ((varX * 10) % 11);
-                    if (varY == 10)
-                        varY = 0;
+                    digitoCalculado = ((soma * 10) % 11);
+                    if (digitoCalculado == 10)
+                        digitoCalculado = 0;
 
-                    novo = novo + varY.ToString();
+                    novo = novo + digitoCalculado.ToString();
                     comparador = "654329876543";
                 }
 
@@ -116,15 +116,15 @@ namespace zalviMex
                 return false;
             }
 
-            bool awlEquals = true;
-            for (int i = 1; i < 11 && awlEquals; i++)
+            bool allEquals = true;
+            for (int i = 1; i < 11 && allEquals; i++)
             {
-                if (rawCpf[i] != rawCpf[0]) awlEquals = false;
+                if (rawCpf[i] != rawCpf[0]) allEquals = false;
             }
 
             // Eleven identical digits would pass the checksum, so they are rejected here along
             // with one fixed sequence.
-            if (awlEquals || rawCpf == "12345678909") return false;
+            if (allEquals || rawCpf == "12345678909") return false;
 
             int[] numeros = new int[11];
             for (int i = 0; i < 11; i++)
