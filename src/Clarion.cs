@@ -13,8 +13,7 @@ namespace zalviMex
         public static int Data(string data)
         {
             int ano=0, mes=0, dia=0;
-            string dataAux = data;
-            string[] nums = dataAux.Split('/','-');
+            string[] nums = data.Split('/','-');
             dia = Convert.ToInt32(nums[0]);
             mes = Convert.ToInt32(nums[1]);
             ano = Convert.ToInt32(nums[2].Substring(0, 4));
@@ -75,11 +74,10 @@ namespace zalviMex
         }
         public static int Hora(DateTime hora)
         {
-            int auxHora = (hora.Hour * 3600);
-            int auxMinuto = (hora.Minute * 60);
-            int auxSegundo = (hora.Second);
-            int auxMilisegundo = (0);
-            int retorno = (auxHora) + (auxMinuto) + (auxSegundo) + (auxMilisegundo);
+            int auxHora = hora.Hour * 3600;
+            int auxMinuto = hora.Minute * 60;
+            int auxSegundo = hora.Second;
+            int retorno = auxHora + auxMinuto + auxSegundo;
 
             // acrescenta "01" ao final se o valor for diferente de 0
             if (retorno != 0)
@@ -92,8 +90,7 @@ namespace zalviMex
         public static DateTime Hora(int hora)
         {
 
-            DateTime retorno = new DateTime();
-            retorno = Convert.ToDateTime("01/01/1801 00:00:00");
+            DateTime retorno = Convert.ToDateTime("01/01/1801 00:00:00");
 
             if (hora > 10)
             {
@@ -102,19 +99,19 @@ namespace zalviMex
                 hora = Convert.ToInt32(auxHora);
 
 
-                int horas = hora / (3600);
+                int horas = hora / 3600;
                 if (horas > 0)
                     hora -= (horas * 3600);
                 else
                     horas = 0;
 
-                int minutos = (hora) / 60;
+                int minutos = hora / 60;
                 if (minutos > 0)
                     hora -= minutos * 60;
                 else
                     minutos = 0;
 
-                int segundos = (hora);
+                int segundos = hora;
 
                 retorno = retorno.AddHours(horas);
                 retorno = retorno.AddMinutes(minutos);

@@ -125,7 +125,7 @@ namespace zalviMex
             catch (FormatException)
             {
 
-                return (decimal)0;
+                return 0;
             }
             catch
             {

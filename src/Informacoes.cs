@@ -34,8 +34,7 @@ namespace zalviMex
                 }
             }
 
-            String a = ",=";
-            char[] separador = a.ToCharArray();
+            char[] separador = ",=".ToCharArray();
             string[] valores = Informacoes.oAssemblyEXE.ToString().Split(separador);
             versao = valores[2];
 
@@ -48,8 +47,6 @@ namespace zalviMex
         public static System.Collections.Generic.List<string> AssemblyInformation()
         {
             System.Collections.Generic.List<string> lVersao = new System.Collections.Generic.List<string>();
-
-            lVersao.Clear();
 
             Attribute[] attributes = Attribute.GetCustomAttributes(Informacoes.oAssemblyEXE);
 

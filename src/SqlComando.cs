@@ -66,7 +66,7 @@ namespace zalviMex
                 {
                     MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                _error = ex.Message.ToString();
+                _error = ex.Message;
                 return false;
             }
         }
@@ -97,7 +97,7 @@ namespace zalviMex
             catch (Exception ex)
             {
                 if (displayException) MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                _error = ex.Message.ToString();
+                _error = ex.Message;
                 ConexaoSql.Close();
                 // Returns null on failure, with the message in _error.
                 return Leitor;
@@ -189,8 +189,7 @@ namespace zalviMex
         {
             // The result is null when the query returns no rows or a SqlException was caught, and
             // DBNull.Value when the first column of the first row is NULL.
-            Object retorno = new Object();
-            retorno = null;
+            Object retorno = null;
 
             using (SqlConnection conn = new SqlConnection(conexao))
             {
