@@ -19,11 +19,11 @@ namespace zalviMex
             {
                 // Seta as informações de inicialização do processo
                 ProcessStartInfo proc = new ProcessStartInfo(ExecutavelPath);
-                // Seleta a pasta de trabalho do arquivo que será executado
+                // Seta a pasta de trabalho do arquivo que será executado
                 proc.WorkingDirectory = Path.GetDirectoryName(ExecutavelPath);
                 // Seta os parametros de inicialização
                 proc.Arguments = Argumentos;
-                // Imicaia o processo
+                // Inicia o processo
                 Process.Start(proc)?.Dispose();
             }
             else

@@ -40,7 +40,7 @@ namespace zalviMex
         public static string EncriptBRANEVAN(string textoClaro, string senhaCriptografica = "SENHA_PADRAO", bool extendeTamanhoSenha = true, bool incluiEmbaralhamento = true)
         {
             string textoCre = "";
-            string retmd5 = "";
+            string textoCifrado = "";
             string embaralhamento="";
             if (textoClaro.Length > 0)
             {
@@ -74,7 +74,7 @@ namespace zalviMex
                 for (int x = 0; x < textoClaro.Length; x++)
                 {
                     ret = Strings.Asc(textoCre[x]) + ((x >= senhaCriptografica.Length) ? 0 : Strings.Asc(senhaCriptografica[x]));
-                    retmd5 += Strings.Chr(ret);
+                    textoCifrado += Strings.Chr(ret);
                 }
 
                 if (incluiEmbaralhamento == true)
@@ -95,12 +95,12 @@ namespace zalviMex
                         embaralhamentoAux = embaralhamentoCaracter;
                     }
                     // embaralha a criptografia
-                    retmd5 = embaralhamento.Substring(3) + retmd5 + embaralhamento.Substring(0, 3);
+                    textoCifrado = embaralhamento.Substring(3) + textoCifrado + embaralhamento.Substring(0, 3);
 
                 }
             }
 
-            return retmd5;
+            return textoCifrado;
         }
 
         /// <summary>
@@ -112,7 +112,6 @@ namespace zalviMex
         /// <param name="incluiEmbaralhamento">embaralha o texto para tornar mais robusta a criptografia</param>
         public static string DecriptBRANEVAN(string textoCifrado, string senhaCriptografica = "SENHA_PADRAO", bool extendeTamanhoSenha = true, bool incluiEmbaralhamento = true)
         {
-            string textoCifradoOriginal = textoCifrado;
             string textoCre = "";
             string textoClaro = "";
 
@@ -185,7 +184,7 @@ namespace zalviMex
             if (!String.IsNullOrEmpty(campo))
             {
                 string auxCpo = "CHAVE_SISGEM"; //global conteudo
-                int x = 0, aux = 0, lenCpo = 0, lenErrado = 0;
+                int x = 0, aux = 0, lenErrado = 0;
                 int valor = 0;
                 lenErrado = campo.Length - 6;
                 campo = campo.Substring(6, lenErrado);
@@ -199,7 +198,6 @@ namespace zalviMex
                     aux = lenErrado;
                 }
 
-                lenCpo = campo.Length + 6;
                 x = 0;
                 campo = "D" + campo;
                 while (x < aux)
@@ -252,7 +250,7 @@ namespace zalviMex
             }
             string pCPO = "CHAVE_SISGEM";
             
-            int x = 0, aux = 0, lenCpo = 0, lenErrado = 0;
+            int x = 0, aux = 0, lenErrado = 0;
             int valor = 0;
             lenErrado = campo.Length;
             if (lenErrado > 30)
@@ -265,7 +263,6 @@ namespace zalviMex
                 aux = lenErrado;
             }
 
-            lenCpo = campo.Length;
             x = 0;
             campo = "D" + campo;
             while (x < aux)

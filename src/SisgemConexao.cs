@@ -56,8 +56,8 @@ namespace zalviMex
             {
                 string strServerName = "", strUser = "", strPassword = "", strDataBase = "",strTimeOut="6";
                 byte[] bArquivo = System.IO.File.ReadAllBytes("cfgConexao.xml");
-                MemoryStream mMemorySream = new MemoryStream(bArquivo);
-                StreamReader sArquivo = new StreamReader(mMemorySream, System.Text.Encoding.Default);
+                MemoryStream mMemoryStream = new MemoryStream(bArquivo);
+                StreamReader sArquivo = new StreamReader(mMemoryStream, System.Text.Encoding.Default);
                 string linha = "";
                 while ((linha = sArquivo.ReadLine()) != null)
                 {
